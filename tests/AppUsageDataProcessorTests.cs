@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AM.Reporting.AppUsage.Server.DataProcessing
 {
-    public class AppUsageDataProcessorFacts
+    public class AppUsageDataProcessorTests
     {
         [Fact]
         public void ProcessDataGivesTheDtapChainOfTheEnvironment()
